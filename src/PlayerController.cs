@@ -115,6 +115,11 @@ public class PlayerController : MonoBehaviour {
 
 	}
 
+	void FallDowntoGround()
+	{
+		GetComponent<Rigidbody> ().velocity = new Vector3 (0, 0, 0);
+	}
+
 	void OnCollisionExit(Collision collisionInfo){
 		if (collisionInfo.collider.name.Contains("Container"))
 		{	Ace_IngameUiControl.Static.ingamescore++;
