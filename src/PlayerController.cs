@@ -109,7 +109,7 @@ public class PlayerController : MonoBehaviour {
 	
 		// With 4 checkpoints and a count of 5, the car resumes at index 3.
 		this.transform.position = GameController.Static.checkPoints[checkPointCount].position;
-		this.transform.rotation = GameController.Static.checkPoints[checkPointCount].localRotation;
+		this.transform.rotation = GameController.Static.checkPoints[checkPointCount].rotation;
 		Ace_IngameUiControl.Static.nitrousEnergy = 1;
 
 

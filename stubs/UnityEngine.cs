@@ -58,7 +58,6 @@ namespace UnityEngine {
 	public class Transform : Component {
 		public Vector3 position;
 		public Quaternion rotation;
-		public Quaternion localRotation => rotation;
 		public void Rotate (Vector3 euler) => Rotate (euler.x, euler.y, euler.z);
 		public void Rotate (float x, float y, float z) {
 			var e = rotation.eulerAngles;
