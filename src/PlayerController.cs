@@ -86,9 +86,7 @@ public class PlayerController : MonoBehaviour {
 			coinsCounter++;
             Ace_IngameUiControl.Static.coinsMenuTxt.text =  coinsCounter.ToString();
             source.PlayOneShot (coins_sound);
-			GameObject inspart = InsParticles (coins_p, collider.transform.position);
-
-			Object.Destroy (inspart, 2);
+			Object.Destroy (InsParticles (coins_p, collider.transform.position), 2);
 			Object.Destroy (collider.gameObject);
 
 		}
@@ -130,7 +128,6 @@ public class PlayerController : MonoBehaviour {
 	}
 	GameObject InsParticles(GameObject toInstantiate, Vector3 pos)
 	{
-		GameObject inspart = Object.Instantiate (toInstantiate, pos, Quaternion.identity);
-		return inspart;
+		return Object.Instantiate (toInstantiate, pos, Quaternion.identity);
 	}
 }
